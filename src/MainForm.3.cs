@@ -273,8 +273,6 @@ namespace AffiliSearch
 			}
 		}
 
-		// コールバック
-		delegate void refreshDataGridViewCheckBoxCallback();
 		// 再描画処理
 		private void refreshDataGridViewCheckBox(){
 			// Called from chboxThread, so grid access must be re-entered on the UI thread.
