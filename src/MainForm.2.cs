@@ -36,10 +36,10 @@ namespace AffiliSearch
             pageIndex = pageIdx;
 
             // 情報のセットし署名作成
-            SignedRequestHelper helper = new SignedRequestHelper(aInfo.accessKeyId, aInfo.SecretAccessKey, "ecs.amazonaws.jp");
+            SignedRequestHelper helper = new SignedRequestHelper(aInfo.accessKeyId, aInfo.SecretAccessKey, amazonEndpoint);
             System.Text.Encoding enc = System.Text.Encoding.UTF8;
 
-            string request = @"Service=AWSECommerceService&Version=2009-03-31&Operation=ItemSearch&SearchIndex=Books&ItemPage=" +
+            string request = @"Service=AWSECommerceService&Version=2009-03-31&Operation=ItemSearch&ItemPage=" +
                 pageIndex +
                 "&ResponseGroup=Small,ItemAttributes,OfferFull,Images,EditorialReview" +
                 "&SearchIndex=" + categoryAmazon[comboBoxCategory.SelectedIndex, 0] +
@@ -454,7 +454,7 @@ namespace AffiliSearch
             byte[] responseBytes;
             try
             {
-                responseBytes = wc.DownloadData(@"http://webservice.d-064.com/3.x/ProductSearch.php");
+                responseBytes = wc.DownloadData(dennouUrl);
             }
             catch (Exception e)
             {
@@ -733,7 +733,7 @@ namespace AffiliSearch
             byte[] responseBytes;
             try
             {
-                responseBytes = wc.DownloadData(@"https://app.rakuten.co.jp/services/api/IchibaItem/Search/20120723");
+                responseBytes = wc.DownloadData(rakutenUrl);
             }
             catch (Exception e)
             {

@@ -65,7 +65,7 @@ namespace AffiliSearch
 			// 指定した uri が返すデータをメモリにダウンロード
 			byte[] dl_byte;
 			try{
-				dl_byte = wc.DownloadData((@"http://api.kakaku.com/WebAPI/ItemSearch/Ver1.0/ItemSearch.aspx"));
+				dl_byte = wc.DownloadData(kakakuUrl);
 			}catch(Exception ex){
 				MessageBox.Show("価格.comの接続に失敗しました。\n\n<エラー情報>\n"+ex.Message, "商品検索", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				goto finish;

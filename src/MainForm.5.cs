@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Windows.Forms;
@@ -124,6 +125,14 @@ namespace AffiliSearch
 		/// </summary>
 		private static string fPath = System.Windows.Forms.Application.StartupPath + "\\tmp\\";
 		private static int maxSelLists = 100;
+		/// <summary>
+		/// 各サービスの接続先 (App.config の appSettings)。Mono では System.Web を使うと appSettings が
+		/// 読めなくなるため、クラスの初期化時に読んでおく。
+		/// </summary>
+		private static string rakutenUrl = ConfigurationManager.AppSettings["RakutenUrl"];
+		private static string amazonEndpoint = ConfigurationManager.AppSettings["AmazonEndpoint"];
+		private static string dennouUrl = ConfigurationManager.AppSettings["DennouUrl"];
+		private static string kakakuUrl = ConfigurationManager.AppSettings["KakakuUrl"];
 
 		/// <summary>
 		/// DataGridView の CheckBoxColumn をスレッドセーフに再描画するためのデリゲート

@@ -19,15 +19,17 @@ namespace AffiliSearch.Tests
             Exception error = null;
             Thread t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
             t.SetApartmentState(ApartmentState.STA);
+            t.IsBackground = true;
             t.Start();
-            t.Join();
+            if (!t.Join(TimeSpan.FromSeconds(90)))
+                throw new TimeoutException("UI の操作が終わりません");
             if (error != null)
                 throw new Exception(error.Message, error);
         }
 
-        public static T Get<T>(object o, string name)
+        public static T Get<T>(object o, string name, Type type = null)
         {
-            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            for (Type t = type ?? o.GetType(); t != null; t = t.BaseType)
             {
                 FieldInfo f = t.GetField(name, All);
                 if (f != null) return (T)f.GetValue(f.IsStatic ? null : o);
@@ -81,6 +83,45 @@ namespace AffiliSearch.Tests
         public static List<string> AnswerMessages(DialogResult result)
         {
             return Answer(f => { f.DialogResult = result; return false; });
+        }
+
+        /// <summary>スタンドイン・サーバーを一度だけ起動する</summary>
+        public static void StartStandIn()
+        {
+            if (!standInStarted)
+                StandIn.Server.Start();
+            standInStarted = true;
+        }
+        static bool standInStarted;
+
+        /// <summary>MainForm を開き、サービスとキーワードを選んで検索ボタンを押す。チェックボックス再描画スレッドの終了まで待つ</summary>
+        public static MainForm Search(string radio, string keyword, MainForm form = null)
+        {
+            StartStandIn();
+            if (form == null)
+            {
+                form = new MainForm();
+                form.Show();
+            }
+            Get<RadioButton>(form, radio).PerformClick();
+            Get<TextBox>(form, "textBoxSearch").Text = keyword;
+            Click(form, "buttonSearch_Click");
+            WaitGrid(form);
+            return form;
+        }
+
+        public static void WaitGrid(MainForm form)
+        {
+            Thread t = Get<Thread>(form, "chboxThread");
+            while (t != null && t.IsAlive)
+                Application.DoEvents();
+            Application.DoEvents();
+        }
+
+        /// <summary>作業フォルダ (fPath) 内のファイルのパス</summary>
+        public static string TempFile(string name)
+        {
+            return Get<string>(null, "fPath", typeof(MainForm)).Replace('\\', '/') + name;
         }
 
         static IEnumerable<Form> GetOpenForms()

@@ -1,0 +1,182 @@
+using System.Collections.Generic;
+using System.Data;
+using System.Drawing;
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace AffiliSearch.Tests
+{
+    public class SearchTests
+    {
+        static void SetKeys()
+        {
+            MainForm.rtInfo.affiliateID = "aff-test";
+            MainForm.aInfo.id = "tag-test";
+            MainForm.aInfo.accessKeyId = "AKIDTEST";
+            MainForm.aInfo.SecretAccessKey = "secret";
+            MainForm.dInfo.accessCode = "dws-test";
+            MainForm.kInfo.apiCode = "kakaku-test";
+        }
+
+        /// <summary>グリッドの行数・ページ数表示と、先頭行のサムネイルがスタンドインの画像 (幅 px) に復号されていること</summary>
+        static void AssertPage(MainForm form, int rows, string pages, int px)
+        {
+            DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
+            Assert.Equal(rows, grid.RowCount);
+            Assert.Equal(pages, Ui.Get<ToolStripLabel>(form, "bindingNavigatorCountItem").Text);
+            byte[] image = (byte[])Ui.Get<DataSet>(form, "dataSet1").Tables["items"].Rows[0]["image"];
+            using (Bitmap bmp = new Bitmap(new MemoryStream(image)))
+                Assert.Equal(px, bmp.Width);
+        }
+
+        [Fact]
+        public void RakutenSearchFillsGridWithThumbnailsAndPages()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                using (MainForm form = Ui.Search("radioButtonRakuten", "送料無料"))
+                {
+                    AssertPage(form, 30, "/2", 64);
+                    Assert.StartsWith("standin:", (string)Ui.Get<DataGridView>(form, "dataGridView1")[3, 0].Value);
+                }
+            });
+        }
+
+        [Fact]
+        public void AmazonSearchUsesChosenCategory()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Ui.Get<RadioButton>(form, "radioButtonAmazon").PerformClick();
+                Ui.Get<ComboBox>(form, "comboBoxCategory").SelectedItem = "家電 エレクトロニクス";
+                using (Ui.Search("radioButtonAmazon", "送料無料", form))
+                    AssertPage(form, 10, "/2", 64);
+            });
+        }
+
+        [Fact]
+        public void DennouSearchFillsGrid()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                using (MainForm form = Ui.Search("radioButtonDennou", "送料無料"))
+                    AssertPage(form, 30, "/2", 64);
+            });
+        }
+
+        [Fact]
+        public void KakakuSearchFillsGrid()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                using (MainForm form = Ui.Search("radioButtonKakaku", "送料無料"))
+                    AssertPage(form, 10, "/4", 128);
+            });
+        }
+
+        [Fact]
+        public void SortOrderChangesWhatComesBack()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                Ui.Get<ComboBox>(form, "comboBoxSort").SelectedItem = "価格の安い順";
+                using (Ui.Search("radioButtonRakuten", "カメラ", form))
+                    Assert.Equal("はじめてのカメラ入門 写真の教科書", Ui.Get<DataGridView>(form, "dataGridView1")[1, 0].Value);
+            });
+        }
+
+        [Fact]
+        public void NextAndLastPageLoadThatPage()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                using (MainForm form = Ui.Search("radioButtonKakaku", "送料無料"))
+                {
+                    DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
+                    object first = grid[3, 0].Value;
+                    Ui.Click(form, "bindingNavigatorMoveNextItem_Click");
+                    Ui.WaitGrid(form);
+                    Assert.Equal("2", Ui.Get<ToolStripTextBox>(form, "bindingNavigatorPositionItem").Text);
+                    Assert.Equal(10, grid.RowCount);
+                    Assert.NotEqual(first, grid[3, 0].Value);
+                    Ui.Click(form, "bindingNavigatorMoveLastItem_Click");
+                    Ui.WaitGrid(form);
+                    Assert.Equal(2, grid.RowCount);
+                }
+            });
+        }
+
+        [Fact]
+        public void NoMatchShowsNotFoundOnEachService()
+        {
+            SetKeys();
+            Ui.Run(() =>
+            {
+                MainForm form = new MainForm();
+                form.Show();
+                foreach (string radio in new[] { "radioButtonRakuten", "radioButtonAmazon", "radioButtonDennou", "radioButtonKakaku" })
+                {
+                    List<string> seen = Ui.AnswerMessages(DialogResult.OK);
+                    Ui.Search(radio, "存在しない商品", form);
+                    Assert.Contains(seen, m => m.Contains("「存在しない商品」") && m.Contains("見つかりませんでした"));
+                }
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void MissingKeyReplyShowsServiceError()
+        {
+            Ui.Run(() =>
+            {
+                Ui.StartStandIn();
+                MainForm form = new MainForm();
+                form.Show();
+                Ui.Get<TextBox>(form, "textBoxSearch").Text = "カメラ";
+                var cases = new Dictionary<string, string> {
+                    { "searchRakuten", "入力データに誤りがります" },
+                    { "searchAmazon", "AWS.MissingParameters" },
+                    { "searchDennou", "アクセスキーが指定されていません" },
+                    { "searchKakaku", "パラメータの値が入っていないか、不正です" } };
+                MainForm.rtInfo.affiliateID = "";
+                MainForm.aInfo.accessKeyId = "";
+                MainForm.dInfo.accessCode = "";
+                MainForm.kInfo.apiCode = "";
+                foreach (var c in cases)
+                {
+                    List<string> seen = Ui.AnswerMessages(DialogResult.No);
+                    Ui.Call(form, c.Key, 1);
+                    Assert.Contains(seen, m => m.Contains(c.Value));
+                    Assert.Equal(0, Ui.Get<DataGridView>(form, "dataGridView1").RowCount);
+                }
+                form.Dispose();
+            });
+        }
+
+        [Fact]
+        public void EmptySearchBoxAsksForProductName()
+        {
+            Ui.Run(() =>
+            {
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    List<string> seen = Ui.AnswerMessages(DialogResult.OK);
+                    Ui.Click(form, "buttonSearch_Click");
+                    Assert.Equal(new[] { "商品名が指定されていません" }, seen);
+                }
+            });
+        }
+    }
+}
