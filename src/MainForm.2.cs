@@ -155,6 +155,7 @@ namespace AffiliSearch
                 xDoc.XmlResolver = null;
                 // A malformed response throws XmlException and ends the search.
                 xDoc.Load(response.GetResponseStream());
+                response.Close();
 
                 // Errorが存在する場合はエラー情報取得
                 XmlElement root = xDoc.DocumentElement;

@@ -9,16 +9,6 @@ namespace AffiliSearch.Tests
 {
     public class SearchTests
     {
-        static void SetKeys()
-        {
-            MainForm.rtInfo.affiliateID = "aff-test";
-            MainForm.aInfo.id = "tag-test";
-            MainForm.aInfo.accessKeyId = "AKIDTEST";
-            MainForm.aInfo.SecretAccessKey = "secret";
-            MainForm.dInfo.accessCode = "dws-test";
-            MainForm.kInfo.apiCode = "kakaku-test";
-        }
-
         /// <summary>グリッドの行数・ページ数表示と、先頭行のサムネイルがスタンドインの画像 (幅 px) に復号されていること</summary>
         static void AssertPage(MainForm form, int rows, string pages, int px)
         {
@@ -33,7 +23,6 @@ namespace AffiliSearch.Tests
         [Fact]
         public void RakutenSearchFillsGridWithThumbnailsAndPages()
         {
-            SetKeys();
             Ui.Run(() =>
             {
                 using (MainForm form = Ui.Search("radioButtonRakuten", "送料無料"))
@@ -47,11 +36,9 @@ namespace AffiliSearch.Tests
         [Fact]
         public void AmazonSearchUsesChosenCategory()
         {
-            SetKeys();
             Ui.Run(() =>
             {
-                MainForm form = new MainForm();
-                form.Show();
+                MainForm form = Ui.OpenForm();
                 Ui.Get<RadioButton>(form, "radioButtonAmazon").PerformClick();
                 Ui.Get<ComboBox>(form, "comboBoxCategory").SelectedItem = "家電 エレクトロニクス";
                 using (Ui.Search("radioButtonAmazon", "送料無料", form))
@@ -62,7 +49,6 @@ namespace AffiliSearch.Tests
         [Fact]
         public void DennouSearchFillsGrid()
         {
-            SetKeys();
             Ui.Run(() =>
             {
                 using (MainForm form = Ui.Search("radioButtonDennou", "送料無料"))
@@ -73,7 +59,6 @@ namespace AffiliSearch.Tests
         [Fact]
         public void KakakuSearchFillsGrid()
         {
-            SetKeys();
             Ui.Run(() =>
             {
                 using (MainForm form = Ui.Search("radioButtonKakaku", "送料無料"))
@@ -84,11 +69,9 @@ namespace AffiliSearch.Tests
         [Fact]
         public void SortOrderChangesWhatComesBack()
         {
-            SetKeys();
             Ui.Run(() =>
             {
-                MainForm form = new MainForm();
-                form.Show();
+                MainForm form = Ui.OpenForm();
                 Ui.Get<ComboBox>(form, "comboBoxSort").SelectedItem = "価格の安い順";
                 using (Ui.Search("radioButtonRakuten", "カメラ", form))
                     Assert.Equal("はじめてのカメラ入門 写真の教科書", Ui.Get<DataGridView>(form, "dataGridView1")[1, 0].Value);
@@ -98,7 +81,6 @@ namespace AffiliSearch.Tests
         [Fact]
         public void NextAndLastPageLoadThatPage()
         {
-            SetKeys();
             Ui.Run(() =>
             {
                 using (MainForm form = Ui.Search("radioButtonKakaku", "送料無料"))
@@ -120,16 +102,16 @@ namespace AffiliSearch.Tests
         [Fact]
         public void NoMatchShowsNotFoundOnEachService()
         {
-            SetKeys();
             Ui.Run(() =>
             {
-                MainForm form = new MainForm();
-                form.Show();
+                MainForm form = Ui.OpenForm();
                 foreach (string radio in new[] { "radioButtonRakuten", "radioButtonAmazon", "radioButtonDennou", "radioButtonKakaku" })
                 {
-                    List<string> seen = Ui.AnswerMessages(DialogResult.OK);
-                    Ui.Search(radio, "存在しない商品", form);
-                    Assert.Contains(seen, m => m.Contains("「存在しない商品」") && m.Contains("見つかりませんでした"));
+                    using (Ui.Dialogs seen = Ui.Messages(DialogResult.OK))
+                    {
+                        Ui.Search(radio, "存在しない商品", form);
+                        Assert.Contains(seen.Texts, m => m.Contains("「存在しない商品」") && m.Contains("見つかりませんでした"));
+                    }
                 }
                 form.Dispose();
             });
@@ -140,9 +122,7 @@ namespace AffiliSearch.Tests
         {
             Ui.Run(() =>
             {
-                Ui.StartStandIn();
-                MainForm form = new MainForm();
-                form.Show();
+                MainForm form = Ui.OpenForm();
                 Ui.Get<TextBox>(form, "textBoxSearch").Text = "カメラ";
                 var cases = new Dictionary<string, string> {
                     { "searchRakuten", "入力データに誤りがります" },
@@ -151,13 +131,16 @@ namespace AffiliSearch.Tests
                     { "searchKakaku", "パラメータの値が入っていないか、不正です" } };
                 MainForm.rtInfo.affiliateID = "";
                 MainForm.aInfo.accessKeyId = "";
+                MainForm.aInfo.SecretAccessKey = "secret";
                 MainForm.dInfo.accessCode = "";
                 MainForm.kInfo.apiCode = "";
                 foreach (var c in cases)
                 {
-                    List<string> seen = Ui.AnswerMessages(DialogResult.No);
-                    Ui.Call(form, c.Key, 1);
-                    Assert.Contains(seen, m => m.Contains(c.Value));
+                    using (Ui.Dialogs seen = Ui.Messages(DialogResult.No))
+                    {
+                        Ui.Call(form, c.Key, 1);
+                        Assert.Contains(seen.Texts, m => m.Contains(c.Value));
+                    }
                     Assert.Equal(0, Ui.Get<DataGridView>(form, "dataGridView1").RowCount);
                 }
                 form.Dispose();
@@ -172,9 +155,11 @@ namespace AffiliSearch.Tests
                 using (MainForm form = new MainForm())
                 {
                     form.Show();
-                    List<string> seen = Ui.AnswerMessages(DialogResult.OK);
-                    Ui.Click(form, "buttonSearch_Click");
-                    Assert.Equal(new[] { "商品名が指定されていません" }, seen);
+                    using (Ui.Dialogs seen = Ui.Messages(DialogResult.OK))
+                    {
+                        Ui.Click(form, "buttonSearch_Click");
+                        Assert.Equal(new[] { "商品名が指定されていません" }, seen.Texts);
+                    }
                 }
             });
         }

@@ -13,15 +13,39 @@ namespace AffiliSearch.Tests
     {
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
-        /// <summary>UI 用の STA スレッドで body を実行し、例外はそのまま呼び出し元へ返す</summary>
+        static Control marshal;
+        static HashSet<Form> handled = new HashSet<Form>();
+
+        /// <summary>
+        /// テスト全体で共有する UI スレッド (STA、メッセージループ付き) で body を実行し、例外は呼び出し元へ返す。
+        /// Mono の WinForms は複数の UI スレッドを想定しないため、スレッドは一つにする。
+        /// </summary>
         public static void Run(Action body)
         {
+            if (marshal == null)
+            {
+                ManualResetEvent ready = new ManualResetEvent(false);
+                Thread ui = new Thread(() =>
+                {
+                    marshal = new Control();
+                    IntPtr handle = marshal.Handle;
+                    ready.Set();
+                    Application.Run();
+                });
+                ui.IsBackground = true;
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                ready.WaitOne();
+            }
             Exception error = null;
-            Thread t = new Thread(() => { try { body(); } catch (Exception e) { error = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.IsBackground = true;
-            t.Start();
-            if (!t.Join(TimeSpan.FromSeconds(90)))
+            ManualResetEvent done = new ManualResetEvent(false);
+            marshal.BeginInvoke((MethodInvoker)(() =>
+            {
+                try { body(); }
+                catch (Exception e) { error = e; }
+                finally { done.Set(); }
+            }));
+            if (!done.WaitOne(TimeSpan.FromSeconds(30)))
                 throw new TimeoutException("UI の操作が終わりません");
             if (error != null)
                 throw new Exception(error.Message, error);
@@ -54,35 +78,55 @@ namespace AffiliSearch.Tests
         }
 
         /// <summary>
-        /// 次に開くモーダルダイアログ (MessageBox やファイルダイアログ) を answer で処理する。
-        /// 同じスレッドの Timer から開いているフォームを探して渡す。
+        /// 開いている間、モーダルダイアログ (MessageBox やファイルダイアログ) を answer で処理し、
+        /// MessageBox の本文を Texts に集める。同じスレッドの Timer から開いているフォームを探して渡す。
         /// </summary>
-        public static List<string> Answer(Func<Form, bool> answer)
+        public class Dialogs : IDisposable
         {
-            List<string> seen = new List<string>();
-            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-            timer.Interval = 100;
-            timer.Tick += (s, e) =>
+            public List<string> Texts = new List<string>();
+            System.Threading.Timer timer;
+
+            public Dialogs(Action<Form> answer)
             {
-                foreach (Form f in new List<Form>(GetOpenForms()))
+                // WinForms の Timer はモーダルループ内で止まることがあるため、別スレッドから UI スレッドへ BeginInvoke する
+                timer = new System.Threading.Timer(_ =>
                 {
-                    if (f is MainForm || !f.Visible)
-                        continue;
-                    FieldInfo text = f.GetType().GetField("msgbox_text", All);
-                    if (text != null)
-                        seen.Add((string)text.GetValue(f));
-                    if (answer(f))
-                        timer.Stop();
-                }
-            };
-            timer.Start();
-            return seen;
+                    List<Form> forms = new List<Form>();
+                    try { forms.AddRange(GetOpenForms()); }
+                    catch (InvalidOperationException) { return; }
+                    foreach (Form f in forms)
+                    {
+                        if (f is MainForm || f.IsDisposed || !f.IsHandleCreated)
+                            continue;
+                        f.BeginInvoke((MethodInvoker)(() =>
+                        {
+                            if (!f.Visible || f.IsDisposed || handled.Contains(f))
+                                return;
+                            try { answer(f); }
+                            catch (Exception) { return; }  // まだ表示の途中: 次の回で再試行
+                            handled.Add(f);
+                            FieldInfo text = f.GetType().GetField("msgbox_text", All);
+                            if (text != null)
+                                Texts.Add((string)text.GetValue(f));
+                        }));
+                    }
+                }, null, 100, 100);
+            }
+
+            public void Dispose()
+            {
+                timer.Dispose();
+            }
         }
 
-        /// <summary>メッセージボックスを result で閉じる</summary>
-        public static List<string> AnswerMessages(DialogResult result)
+        /// <summary>MessageBox を result のボタン (無ければ最初のボタン) で閉じ続ける</summary>
+        public static Dialogs Messages(DialogResult result)
         {
-            return Answer(f => { f.DialogResult = result; return false; });
+            return new Dialogs(f =>
+            {
+                Button[] buttons = Get<Button[]>(f, "buttons");
+                (Array.Find(buttons, b => b != null && b.Text == result.ToString()) ?? buttons[0]).PerformClick();
+            });
         }
 
         /// <summary>スタンドイン・サーバーを一度だけ起動する</summary>
@@ -94,16 +138,27 @@ namespace AffiliSearch.Tests
         }
         static bool standInStarted;
 
-        /// <summary>MainForm を開き、サービスとキーワードを選んで検索ボタンを押す。チェックボックス再描画スレッドの終了まで待つ</summary>
-        public static MainForm Search(string radio, string keyword, MainForm form = null)
+        /// <summary>MainForm を開き、各サービスのキーにテスト用の値を入れる (コンストラクタの ReadID の後で)</summary>
+        public static MainForm OpenForm()
         {
             StartStandIn();
-            if (form == null)
-            {
-                form = new MainForm();
-                form.Show();
-            }
-            Get<RadioButton>(form, radio).PerformClick();
+            MainForm form = new MainForm();
+            form.Show();
+            MainForm.rtInfo.affiliateID = "aff-test";
+            MainForm.aInfo.id = "tag-test";
+            MainForm.aInfo.accessKeyId = "AKIDTEST";
+            MainForm.aInfo.SecretAccessKey = "secret";
+            MainForm.dInfo.accessCode = "dws-test";
+            MainForm.kInfo.apiCode = "kakaku-test";
+            return form;
+        }
+
+        /// <summary>サービスとキーワードを選んで検索ボタンを押す。チェックボックス再描画スレッドの終了まで待つ</summary>
+        public static MainForm Search(string radio, string keyword, MainForm form = null)
+        {
+            form = form ?? OpenForm();
+            if (!Get<RadioButton>(form, radio).Checked)
+                Get<RadioButton>(form, radio).PerformClick();
             Get<TextBox>(form, "textBoxSearch").Text = keyword;
             Click(form, "buttonSearch_Click");
             WaitGrid(form);
