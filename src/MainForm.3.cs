@@ -281,6 +281,7 @@ namespace AffiliSearch
 				this.Invoke(rdc);
 			}else{
 				// チェックボックス再構築
+				delFlg = true;
 				for(int i=0;i<dataGridView1.RowCount;i++){
 					// Column 0 is the checkbox and column 3 holds the product id; a row is ticked
 					// only when its id is in selList.
@@ -412,7 +413,7 @@ namespace AffiliSearch
 												xnew = xl.DocumentElement;
 											}else{
 												// listXmlを新規作成し、XmlElement xnewに読み込む
-												xnew = xl.CreateElement("list");
+												xnew = (XmlElement)xl.AppendChild(xl.CreateElement("list"));
 											}
 											
 											// ロード完了
@@ -442,7 +443,7 @@ namespace AffiliSearch
 												}
 											}else{
 												// リストから削除
-												if(dataGridView1[0,r].Value.ToString() == "false"){
+												if(value.ToLower() == "false"){
 													xnew.RemoveChild(xs[k].ParentNode);
 												}
 											}
@@ -459,7 +460,7 @@ namespace AffiliSearch
 						}
 						
 						// 行を選択状態にしたとき
-						if(dataGridView1[0,r].Value.Equals("true")){
+						if(value.ToLower() == "true"){
 							// selList is a fixed array filled up to numOfSelLists; adding writes
 							// at the end and removing shifts later entries left to keep it packed.
 							selList[numOfSelLists].productName = dataGridView1[1,r].Value.ToString();

@@ -817,7 +817,7 @@ namespace AffiliSearch
             saveFileDialog1.FileName = "";
             if (listViewSelect.Items.Count > 0)
             {
-                saveFileDialog1.FileName = fileNameCheck(listViewSelect.Items[0].ToString());
+                saveFileDialog1.FileName = fileNameCheck(listViewSelect.Items[0].Text);
             }
             saveFileDialog1.Filter = "選択一覧ファイル(*.xml)|*.xml|すべてのファイル|*.*";
             saveFileDialog1.RestoreDirectory = true;

@@ -86,7 +86,8 @@ namespace AffiliSearch.Tests
             public List<string> Texts = new List<string>();
             System.Threading.Timer timer;
 
-            public Dialogs(Action<Form> answer)
+            /// <param name="once">false: 閉じるまで answer を繰り返す (準備中のファイルダイアログがボタンを無視することがあるため)</param>
+            public Dialogs(Action<Form> answer, bool once = true)
             {
                 // WinForms の Timer はモーダルループ内で止まることがあるため、別スレッドから UI スレッドへ BeginInvoke する
                 timer = new System.Threading.Timer(_ =>
@@ -104,7 +105,8 @@ namespace AffiliSearch.Tests
                                 return;
                             try { answer(f); }
                             catch (Exception) { return; }  // まだ表示の途中: 次の回で再試行
-                            handled.Add(f);
+                            if (once)
+                                handled.Add(f);
                             FieldInfo text = f.GetType().GetField("msgbox_text", All);
                             if (text != null)
                                 Texts.Add((string)text.GetValue(f));
@@ -171,6 +173,30 @@ namespace AffiliSearch.Tests
             while (t != null && t.IsAlive)
                 Application.DoEvents();
             Application.DoEvents();
+        }
+
+        /// <summary>
+        /// ユーザーと同じく、行のチェックボックスにフォーカスしてスペースキーで切り替え、別のセルへ移ったときと同じく編集を確定する
+        /// (Mono のチェックボックスセルは、セルを離れるまで値を確定しない)
+        /// </summary>
+        public static void Tick(MainForm form, int row)
+        {
+            DataGridView grid = Get<DataGridView>(form, "dataGridView1");
+            grid.CurrentCell = grid[0, row];
+            KeyEventArgs space = new KeyEventArgs(Keys.Space);
+            typeof(DataGridView).GetMethod("OnKeyDown", All).Invoke(grid, new object[] { space });
+            typeof(DataGridView).GetMethod("OnKeyUp", All).Invoke(grid, new object[] { space });
+            grid.EndEdit();
+            Application.DoEvents();
+        }
+
+        /// <summary>選択一覧の表示名</summary>
+        public static string[] ListNames(MainForm form)
+        {
+            List<string> names = new List<string>();
+            foreach (ListViewItem item in Get<ListView>(form, "listViewSelect").Items)
+                names.Add(item.Text);
+            return names.ToArray();
         }
 
         /// <summary>作業フォルダ (fPath) 内のファイルのパス</summary>
