@@ -395,7 +395,8 @@ namespace AffiliSearch
         /// </summary>
         private void 終了XToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Application.Exit();
+            // メインフォームを閉じて終了する (FormClosed で設定保存・作業フォルダ削除)
+            Close();
         }
 
         /// <summary>

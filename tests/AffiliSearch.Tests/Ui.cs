@@ -14,6 +14,7 @@ namespace AffiliSearch.Tests
         const BindingFlags All = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
 
         static Control marshal;
+        static Thread ui;
         static HashSet<Form> handled = new HashSet<Form>();
 
         /// <summary>
@@ -22,10 +23,10 @@ namespace AffiliSearch.Tests
         /// </summary>
         public static void Run(Action body)
         {
-            if (marshal == null)
+            if (ui == null)
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
-                Thread ui = new Thread(() =>
+                ui = new Thread(() =>
                 {
                     marshal = new Control();
                     IntPtr handle = marshal.Handle;
