@@ -65,6 +65,7 @@ namespace StandIn
             string path = q < 0 ? raw : raw.Substring(0, q);
             NameValueCollection p = Query(q < 0 ? "" : raw.Substring(q + 1));
             string host = "http://" + c.Request.Url.Authority;
+            XElement item = path.StartsWith("/item/") ? Product(path.Substring(6)) : null;
             XElement reply;
             if (path.EndsWith("/IchibaItem/Search/20120723"))
                 reply = Rakuten(p, host);
@@ -79,9 +80,8 @@ namespace StandIn
                 Send(c, 200, "image/jpeg", Image(path.Substring(5)));
                 return;
             }
-            else if (path.StartsWith("/item/") && Product(path.Substring(6)) != null)
+            else if (item != null)
             {
-                XElement item = Product(path.Substring(6));
                 string html = "<html><body><h1>" + WebUtility.HtmlEncode((string)item.Attribute("name")) + "</h1><p>" + Yen(item) + "</p></body></html>";
                 Send(c, 200, "text/html; charset=utf-8", Encoding.UTF8.GetBytes(html));
                 return;
