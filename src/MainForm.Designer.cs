@@ -1435,6 +1435,7 @@ namespace AffiliSearch
             this.ClientSize = new System.Drawing.Size(1000, 700);
             this.Controls.Add(this.toolStripContainer1);
             this.MainMenuStrip = this.menuStrip1;
+            this.MinimumSize = new System.Drawing.Size(640, 480);
             this.Name = "MainForm";
             this.Text = "アフィリサーチ";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.MainForm_FormClosed);

@@ -782,6 +782,12 @@ namespace AffiliSearch
             dataGridView1.Columns[1].Width = dataGridView1.Width-300;
         }
 
+        // Mono の Form はコードからのサイズ変更 (設定の復元など) に MinimumSize を適用しないため、.NET と同じく最小サイズに揃える
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            base.SetBoundsCore(x, y, Math.Max(width, MinimumSize.Width), Math.Max(height, MinimumSize.Height), specified);
+        }
+
         // ソースのみ保存
         private void ファイルの保存SToolStripButton_ButtonClick(object sender, EventArgs e)
         {

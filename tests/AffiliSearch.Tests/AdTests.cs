@@ -6,10 +6,10 @@ namespace AffiliSearch.Tests
 {
     public class AdTests
     {
-        /// <summary>価格.com で「カメラ」を検索し、先頭から count 件をチェックした MainForm</summary>
-        static MainForm Picked(int count)
+        /// <summary>radio のサービス (既定は価格.com) で「カメラ」を検索し、先頭から count 件をチェックした MainForm</summary>
+        static MainForm Picked(int count, string radio = "radioButtonKakaku")
         {
-            MainForm form = Ui.Search("radioButtonKakaku", "カメラ");
+            MainForm form = Ui.Search(radio, "カメラ");
             Ui.Click(form, "buttonClear_Click");
             for (int i = 0; i < count; i++)
                 Ui.Tick(form, i);
@@ -75,7 +75,7 @@ namespace AffiliSearch.Tests
         {
             Ui.Run(() =>
             {
-                using (MainForm form = Picked(2))
+                using (MainForm form = Picked(2, "radioButtonDennou"))
                 {
                     OpenAdTab(form);
                     string html = Html(form);
@@ -89,7 +89,7 @@ namespace AffiliSearch.Tests
                     Ui.Get<CheckBox>(form, "checkBoxManufacturer").Checked = false;
                     Ui.Get<NumericUpDown>(form, "numericUpDown1").Value = 3;
                     html = Html(form);
-                    Assert.Contains("/img/CAM001_m.jpg", html);   // 価格.com は大きな画像も同じ URL
+                    Assert.Contains("/img/CAM001_l.jpg", html);
                     Assert.DoesNotContain("メーカー：", html);
                     Assert.Contains("<font size=3>", html);
 
@@ -136,7 +136,7 @@ namespace AffiliSearch.Tests
             });
         }
 
-        static string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "affili-save")).FullName;
+        static string Dir { get { return Ui.Work; } }
 
         /// <summary>handler を押し、開いたファイルダイアログに Dir 内の name を入れて確定する。最初に示されたファイル名を返す</summary>
         static string SaveAs(MainForm form, string dialogField, string name, string handler)

@@ -1,3 +1,5 @@
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,7 +23,31 @@ namespace AffiliSearch.Tests
                     Assert.Equal("すべての商品", category.SelectedItem);
                     Assert.True(category.Items.Count > 30);
                     Assert.Equal("感想件数順", sort.SelectedItem);
-                    Assert.NotNull(form.Icon);
+                    // 既定のアイコンではなく、埋め込みの AffiliSearch.ico
+                    MemoryStream shown = new MemoryStream(), embedded = new MemoryStream();
+                    form.Icon.Save(shown);
+                    typeof(MainForm).Assembly.GetManifestResourceStream("AffiliSearch.AffiliSearch.ico").CopyTo(embedded);
+                    Assert.Equal(embedded.ToArray(), shown.ToArray());
+                }
+            });
+        }
+
+        [Fact]
+        public void MainWindowKeepsItsMinimumSize()
+        {
+            Ui.Run(() =>
+            {
+                // 保存されたウィンドウのサイズが最小より小さくても、最小サイズで開く
+                File.WriteAllText("settings.xml", "<settings><window left='0' top='0' width='300' height='200' /></settings>");
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Assert.Equal(form.MinimumSize, form.Size);
+                    form.Size = new Size(400, 300);
+                    Application.DoEvents();
+                    Assert.Equal(form.MinimumSize, form.Size);
+                    Assert.True(form.Visible);
+                    Assert.True(Ui.Get<DataGridView>(form, "dataGridView1").Columns[1].Width > 0);
                 }
             });
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -16,13 +17,21 @@ namespace AffiliSearch.Tests
         static Control marshal;
         static Thread ui;
         static HashSet<Form> handled = new HashSet<Form>();
+        static ManualResetEvent previous;
+
+        /// <summary>実行中のテストのフォルダ。作業フォルダ (fPath) はその下の tmp、保存するファイルはここに置く</summary>
+        public static string Work;
 
         /// <summary>
         /// テスト全体で共有する UI スレッド (STA、メッセージループ付き) で body を実行し、例外は呼び出し元へ返す。
         /// Mono の WinForms は複数の UI スレッドを想定しないため、スレッドは一つにする。
+        /// テストごとに一時フォルダを作って fPath をそこへ向け、終わったら settings.xml とともに消す。
         /// </summary>
         public static void Run(Action body)
         {
+            // 前のテストの body が終わっていなければ、その中で入れ子に動かさない
+            if (previous != null && !previous.WaitOne(0))
+                throw new InvalidOperationException("前のテストの UI の操作がまだ終わっていません");
             if (ui == null)
             {
                 ManualResetEvent ready = new ManualResetEvent(false);
@@ -39,12 +48,19 @@ namespace AffiliSearch.Tests
                 ready.WaitOne();
             }
             Exception error = null;
-            ManualResetEvent done = new ManualResetEvent(false);
+            ManualResetEvent done = previous = new ManualResetEvent(false);
+            string work = Work = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "affili-" + Guid.NewGuid().ToString("N"))).FullName;
+            typeof(MainForm).GetField("fPath", All).SetValue(null, Path.Combine(work, "tmp") + Path.DirectorySeparatorChar);
             marshal.BeginInvoke((MethodInvoker)(() =>
             {
                 try { body(); }
                 catch (Exception e) { error = e; }
-                finally { done.Set(); }
+                finally
+                {
+                    File.Delete("settings.xml");
+                    Directory.Delete(work, true);
+                    done.Set();
+                }
             }));
             if (!done.WaitOne(TimeSpan.FromSeconds(30)))
                 throw new TimeoutException("UI の操作が終わりません");
@@ -86,11 +102,13 @@ namespace AffiliSearch.Tests
         {
             public List<string> Texts = new List<string>();
             System.Threading.Timer timer;
+            bool disposed;
 
             /// <param name="once">false: 閉じるまで answer を繰り返す (準備中のファイルダイアログがボタンを無視することがあるため)</param>
             public Dialogs(Action<Form> answer, bool once = true)
             {
                 // WinForms の Timer はモーダルループ内で止まることがあるため、別スレッドから UI スレッドへ BeginInvoke する
+                // Dispose の後に届いた回 (スレッドプールで待っていた回) は、次の操作のダイアログに答えないよう何もしない
                 timer = new System.Threading.Timer(_ =>
                 {
                     List<Form> forms = new List<Form>();
@@ -100,9 +118,9 @@ namespace AffiliSearch.Tests
                     {
                         if (f is MainForm || f.IsDisposed || !f.IsHandleCreated)
                             continue;
-                        f.BeginInvoke((MethodInvoker)(() =>
+                        MethodInvoker reply = () =>
                         {
-                            if (!f.Visible || f.IsDisposed || handled.Contains(f))
+                            if (disposed || !f.Visible || f.IsDisposed || handled.Contains(f))
                                 return;
                             try { answer(f); }
                             catch (Exception) { return; }  // まだ表示の途中: 次の回で再試行
@@ -111,13 +129,16 @@ namespace AffiliSearch.Tests
                             FieldInfo text = f.GetType().GetField("msgbox_text", All);
                             if (text != null)
                                 Texts.Add((string)text.GetValue(f));
-                        }));
+                        };
+                        try { f.BeginInvoke(reply); }
+                        catch (InvalidOperationException) { }  // 確かめた直後に閉じて破棄されたフォーム
                     }
                 }, null, 100, 100);
             }
 
             public void Dispose()
             {
+                disposed = true;
                 timer.Dispose();
             }
         }
