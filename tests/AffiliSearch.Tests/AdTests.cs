@@ -143,8 +143,6 @@ namespace AffiliSearch.Tests
         {
             string offered = null;
             FileDialog dialog = Ui.Get<FileDialog>(form, dialogField);
-            if (dialog is SaveFileDialog)
-                File.Delete(Path.Combine(Dir, name));
             using (new Ui.Dialogs(f =>
             {
                 offered = offered ?? dialog.FileName;

@@ -93,7 +93,6 @@ namespace AffiliSearch.Tests
                     Assert.Equal("大", Ui.Get<ComboBox>(again, "comboBoxImageSize").SelectedItem);
                     Assert.Equal("/tmp/html-folder", Ui.Get<string>(again, "saveDirHtmlSource"));
                 }
-                File.Delete("settings.xml");
             });
         }
 
@@ -110,7 +109,6 @@ namespace AffiliSearch.Tests
                 Assert.True(File.Exists("settings.xml"));
                 Assert.False(Directory.Exists(Ui.TempFile("")));
             });
-            File.Delete("settings.xml");
         }
 
         [Fact]
