@@ -9,6 +9,8 @@ namespace AffiliSearch.Tests
         /// <summary>radio のサービス (既定は価格.com) で「カメラ」を検索し、先頭から count 件をチェックした MainForm</summary>
         static MainForm Picked(int count, string radio = "radioButtonKakaku")
         {
+            // 利用者の保存した設定と同じく、ファイルダイアログはテストのフォルダで開く (ホームに Desktop が無い機械でも)
+            File.WriteAllText("settings.xml", string.Format("<settings><directory load_list='{0}' save_html='{0}' save_list='{0}' /></settings>", Ui.Work));
             MainForm form = Ui.Search(radio, "カメラ");
             Ui.Click(form, "buttonClear_Click");
             for (int i = 0; i < count; i++)
