@@ -387,6 +387,8 @@ namespace AffiliSearch
             // width. It leaves 300 pixels for the other columns; a grid narrower than 300 would
             // give a negative width and throw.
             dataGridView1.Columns[1].Width = dataGridView1.Width - 300;
+            // Mono の SplitterPanel は表示されるまで幅 0 を返すため、表示後に左のパネルを並べ直す
+            splitContainer1_Panel1_Resize(null, null);
             textBoxSearch.Focus();
         }
 

@@ -33,6 +33,26 @@ namespace AffiliSearch.Tests
         }
 
         [Fact]
+        public void LeftPanelLaysOutAtSavedWindowSize()
+        {
+            Ui.Run(() =>
+            {
+                // 前回と違うサイズで保存されていても、左のパネルはその幅に合わせて並べる
+                File.WriteAllText("settings.xml", "<settings><window left='22' top='22' width='800' height='600' state='Normal' /></settings>");
+                using (MainForm form = new MainForm())
+                {
+                    form.Show();
+                    Application.DoEvents();
+                    Panel panel = Ui.Get<SplitContainer>(form, "splitContainer1").Panel1;
+                    GroupBox asp = Ui.Get<GroupBox>(form, "groupBoxASP");
+                    TextBox search = Ui.Get<TextBox>(form, "textBoxSearch");
+                    Assert.Equal(panel.Width - asp.Left * 2, asp.Width);
+                    Assert.Equal(Ui.Get<GroupBox>(form, "groupBoxShohin").Width - search.Left * 2, search.Width);
+                }
+            });
+        }
+
+        [Fact]
         public void MainWindowKeepsItsMinimumSize()
         {
             Ui.Run(() =>
