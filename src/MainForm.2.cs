@@ -212,6 +212,11 @@ namespace AffiliSearch
                                     "------エラー情報詳細------" + errorMessage, "商品検索", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 }
             }
+            catch (WebException e)
+            {
+                MessageBox.Show("Amazonの接続に失敗しました。" + "\n\n" + "<エラー情報>" + "\n" + e.Message, "商品検索", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                goto exit;
+            }
             catch (XmlException e)
             {
                 MessageBox.Show("XMLの読み込みに失敗しました。" + "\n\n" + e.Message, "商品検索", MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
@@ -570,6 +575,9 @@ namespace AffiliSearch
             }
             else
             {
+                // 画像の URL に検索のパラメータ (キーを含む) を付けない
+                wc.QueryString.Clear();
+
                 // 画像ファイル名で保存
                 try
                 {
@@ -590,7 +598,7 @@ namespace AffiliSearch
                                     break;
 
                                 case "image":
-                                    imgUrl = it.FirstChild.Value;
+                                    imgUrl = it.InnerText;
                                     break;
                             }
                         }
@@ -620,10 +628,8 @@ namespace AffiliSearch
 
                             if (it.Name == "image")
                             {
-                                // Here the image element is assumed to already hold a text node.
-                                // An empty one throws, and the outer catch ends image processing
-                                // for the page.
-                                it.FirstChild.Value = imac;
+                                // InnerText also fills an empty image element.
+                                it.InnerText = imac;
                                 break;
                             }
                         }
@@ -845,6 +851,9 @@ namespace AffiliSearch
             numOfPages = Convert.ToInt32(pages.Item(0).FirstChild.Value);
             bindingNavigatorCountItem.Text = "/" + numOfPages;
             bindingNavigatorPositionItem.Text = pageIndex.ToString();
+
+            // 画像の URL に検索のパラメータ (キーを含む) を付けない
+            wc.QueryString.Clear();
 
             // 画像ファイル名で保存
             try

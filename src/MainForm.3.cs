@@ -156,6 +156,8 @@ namespace AffiliSearch
 			// 現ページ
 			bindingNavigatorPositionItem.Text = pageIndex.ToString();
 			
+			// 画像の URL に検索のパラメータ (キーを含む) を付けない
+			wc.QueryString.Clear();
 			try{
 				for(int i=0;i<itemList.Count;i++){
 					string strImagePath = "";
@@ -312,11 +314,12 @@ namespace AffiliSearch
 				doc.Load(fPath + outXml);
 				XmlNodeList xn = doc.DocumentElement.GetElementsByTagName("items");
 				XmlNode Nodes;
-				// e.RowIndex indexes the items elements directly, which relies on the grid rows
-				// keeping the file's order; a header click gives -1 and is swallowed by the empty
-				// catch.
-				for(int i=0;i<xn.Item(e.RowIndex).ChildNodes.Count;i++){
-					Nodes = xn.Item(e.RowIndex).ChildNodes.Item(i);
+				// The grid can be sorted, so the row's position in the bound items table (the file's
+				// order) picks the items element; a header click gives -1 and is swallowed by the
+				// empty catch.
+				int row = dataSet1.Tables["items"].Rows.IndexOf(((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row);
+				for(int i=0;i<xn.Item(row).ChildNodes.Count;i++){
+					Nodes = xn.Item(row).ChildNodes.Item(i);
 					if(Nodes.Name == "link"){
 						string link = Nodes.FirstChild.Value;
 						// Only http and https links are opened, since Process.Start would

@@ -558,7 +558,7 @@ namespace AffiliSearch
             filename = filename.Replace('>', '_');
             filename = filename.Replace('.', '_');
             filename = filename.Replace('?', '_');
-            filename = filename.Replace('/', 'A');
+            filename = filename.Replace('/', '_');
 
             return filename;
         }

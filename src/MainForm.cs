@@ -214,6 +214,7 @@ namespace AffiliSearch
             // constructor throws, stopping the form from opening.
             Stream st = asm.GetManifestResourceStream("AffiliSearch.AffiliSearch.ico");
             Icon ani = new Icon(st);
+            st.Close();
             Icon = ani;
 
             // コンボボックスの初期化
@@ -247,10 +248,10 @@ namespace AffiliSearch
             // 画像表示不可の場合に表示する画像ファイルの生成
             try
             {
-                Stream s = asm.GetManifestResourceStream("AffiliSearch.tmp.noImage.jpg");
                 // FileMode.CreateNew throws when noImage.jpg already exists, and the empty catch
                 // swallows that, so the file is written only on the first run and kept afterwards.
                 FileStream fs = new FileStream(fPath + "noImage.jpg", FileMode.CreateNew);
+                Stream s = asm.GetManifestResourceStream("AffiliSearch.tmp.noImage.jpg");
                 // The whole resource is read in one Read call into a buffer of the stream's
                 // length. The cast to int assumes the embedded image is smaller than 2 GB.
                 byte[] bytes = new byte[(int)s.Length];
@@ -304,9 +305,7 @@ namespace AffiliSearch
             comboBoxCategory.Enabled = true;
             labelCategory.Enabled = true;
             comboBoxSort.Enabled = true;
-            // Unlike the other three sources, the sort label stays disabled for Rakuten while the
-            // sort combo itself stays enabled.
-            labelSort.Enabled = false;
+            labelSort.Enabled = true;
 
             // 検索カテゴリの候補を追加
             comboBoxCategory.Items.Clear();

@@ -910,8 +910,11 @@ namespace AffiliSearch
                     }
                     loadDirSelectList = Path.GetDirectoryName(openFileDialog1.FileName).ToString();
                 }
-                catch (IOException done)
+                catch (Exception done)
                 {
+                    // 読めなかったファイルを一覧に残さない
+                    File.Delete(fPath + listXml);
+                    listCrear();
                     MessageBox.Show("選択一覧ファイルの読み込みに失敗しました。\n\n" + done, "ファイルを開く",
 								 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace AffiliSearch.Tests
@@ -147,6 +149,8 @@ namespace AffiliSearch.Tests
             FileDialog dialog = Ui.Get<FileDialog>(form, dialogField);
             using (new Ui.Dialogs(f =>
             {
+                if (f != Ui.Get<Form>(dialog, "form"))
+                    return;  // 読み込みの後に出る MessageBox には答えない
                 offered = offered ?? dialog.FileName;
                 Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = Path.Combine(Dir, name);
                 Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
@@ -174,6 +178,27 @@ namespace AffiliSearch.Tests
                     DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
                     Assert.Equal("true", grid[0, 1].Value.ToString().ToLower());
                     Assert.Equal("false", grid[0, 2].Value.ToString().ToLower());
+
+                    // XML でないファイルと、選択できる件数 (ここでは 2 件に縮める) を超えるファイルは読み込みに失敗し、一覧は空のまま使い続けられる
+                    Array selList = Ui.Get<Array>(form, "selList");
+                    Ui.Set(form, "selList", Array.CreateInstance(selList.GetType().GetElementType(), 2));
+                    XmlDocument many = new XmlDocument();
+                    many.Load(Path.Combine(Dir, "list.xml"));
+                    many.DocumentElement.AppendChild(many.DocumentElement.FirstChild.CloneNode(true))["id"].InnerText = "3件目";
+                    many.Save(Path.Combine(Dir, "many.xml"));
+                    File.WriteAllText(Path.Combine(Dir, "broken.xml"), "<list><items>");
+                    foreach (string name in new[] { "broken.xml", "many.xml" })
+                    {
+                        using (Ui.Dialogs seen = Ui.Messages(DialogResult.OK))
+                        {
+                            SaveAs(form, "openFileDialog1", name, "開くOToolStripButton_Click");
+                            Assert.Contains(seen.Texts, m => m.StartsWith("選択一覧ファイルの読み込みに失敗しました。"));
+                        }
+                        Assert.Empty(Ui.ListNames(form));
+                        Ui.Tick(form, 2);
+                        Assert.Equal(new[] { (string)grid[1, 2].Value }, Ui.ListNames(form));
+                        Ui.Click(form, "buttonClear_Click");
+                    }
                 }
             });
         }

@@ -1,8 +1,13 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Data;
+using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Threading;
 using System.Windows.Forms;
+using System.Xml;
 using Xunit;
 
 namespace AffiliSearch.Tests
@@ -75,6 +80,45 @@ namespace AffiliSearch.Tests
                 Ui.Get<ComboBox>(form, "comboBoxSort").SelectedItem = "価格の安い順";
                 using (Ui.Search("radioButtonRakuten", "カメラ", form))
                     Assert.Equal("はじめてのカメラ入門 写真の教科書", Ui.Get<DataGridView>(form, "dataGridView1")[1, 0].Value);
+            });
+        }
+
+        [Fact]
+        public void DoubleClickOpensLinkOfTheRowEvenAfterSorting()
+        {
+            Ui.Run(() =>
+            {
+                string opened = Path.Combine(Ui.Work, "opened.txt"), path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", Ui.Work + ":" + path);
+                try
+                {
+                    using (MainForm form = Ui.Search("radioButtonKakaku", "カメラ"))
+                    {
+                        // ここの Mono の Process.Start は URL を xdg-open に渡さず、PATH 上の同名のプログラムとして実行するので、
+                        // 各商品のリンクの名前で、自分の名前を書き出すだけのスクリプトを置く
+                        XmlDocument results = new XmlDocument();
+                        results.Load(Ui.TempFile("out.xml"));
+                        foreach (XmlNode link in results.GetElementsByTagName("link"))
+                        {
+                            string script = Path.Combine(Ui.Work, link.InnerText.Replace("://", ":/"));
+                            Directory.CreateDirectory(Path.GetDirectoryName(script));
+                            File.WriteAllText(script, "#!/bin/sh\necho \"$0\" > " + opened + ".new && mv " + opened + ".new " + opened + "\n");
+                            Process.Start("chmod", "+x " + script).WaitForExit();
+                        }
+                        DataGridView grid = Ui.Get<DataGridView>(form, "dataGridView1");
+                        object first = grid[3, 0].Value;
+                        grid.Sort(grid.Columns[1], ListSortDirection.Descending);
+                        Assert.NotEqual(first, grid[3, 0].Value);
+                        Ui.Call(form, "dataGridView1_CellDoubleClick", grid, new DataGridViewCellEventArgs(1, 0));
+                        for (int i = 0; i < 100 && !File.Exists(opened); i++)
+                            Thread.Sleep(100);
+                        Assert.EndsWith("/item/" + grid[3, 0].Value, File.ReadAllText(opened).Trim());
+                    }
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
             });
         }
 
