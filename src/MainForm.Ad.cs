@@ -711,10 +711,10 @@ namespace AffiliSearch
         private void buttonClear_Click(object sender, EventArgs e)
         {   //全クリアボタン
 
-            listCrear();
+            listClear();
         }
 
-        private void listCrear()
+        private void listClear()
         {
             numOfSelLists = 0;
             listViewSelect.Items.Clear();

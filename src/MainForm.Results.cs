@@ -24,7 +24,7 @@ namespace AffiliSearch
 			pageIndex = pageIdx;
 			
 			// エンコード判定用
-			Encoding enc00 = System.Text.Encoding.UTF8;
+			Encoding enc = System.Text.Encoding.UTF8;
 			
 			string appId = kInfo.apiCode;
 			
@@ -35,7 +35,7 @@ namespace AffiliSearch
 			// リクエストパラメータをセット
 			// uriにqueryStringを与える
 			NameValueCollection reqNameValCol = new NameValueCollection();
-			reqNameValCol.Add("Keyword",HttpUtility.UrlEncode(textBoxSearch.Text,enc00));
+			reqNameValCol.Add("Keyword",HttpUtility.UrlEncode(textBoxSearch.Text,enc));
 			reqNameValCol.Add("ResultSet",@"medium");	// セット数(medium:10個固定)
 			reqNameValCol.Add("PageNum",pageIndex.ToString());	// 表示するページ数
 			reqNameValCol.Add("CategoryGroup",categoryKakaku[comboBoxCategory.SelectedIndex,0]);	// カテゴリ名
@@ -162,15 +162,15 @@ namespace AffiliSearch
 				for(int i=0;i<itemList.Count;i++){
 					string strImagePath = "";
 					string strFilePath = "";
-					XmlNode Nodes;
+					XmlNode node;
 					
 					for(int j=0;j<itemList.Item(i).ChildNodes.Count;j++){
-						Nodes = itemList.Item(i).ChildNodes.Item(j);
-						sItem = Nodes.Name;
+						node = itemList.Item(i).ChildNodes.Item(j);
+						sItem = node.Name;
 						switch(sItem){
 							case "id":
 								// ファイルパス
-								strFilePath = fPath + Nodes.FirstChild.Value + ".jpg";
+								strFilePath = fPath + node.FirstChild.Value + ".jpg";
 								// The id comes from the server and becomes part of a file name, so
 								// a value that would place the image outside the temp folder
 								// clears the path and the download below fails into the
@@ -181,7 +181,7 @@ namespace AffiliSearch
 								break;
 							case "image":
 								// ファイルパス
-								strImagePath = Nodes.FirstChild.Value;
+								strImagePath = node.FirstChild.Value;
 								break;
 							default:
 								break;
@@ -213,14 +213,14 @@ namespace AffiliSearch
 					string rBase64 = System.Convert.ToBase64String(bs);
 					//Base64文字列をノードに設定する
 					for(int j=0;j<itemList.Item(i).ChildNodes.Count;j++){
-						Nodes = itemList.Item(i).ChildNodes.Item(j);
-						if(Nodes.Name == "image"){
-							if(Nodes.ChildNodes.Count == 0){
+						node = itemList.Item(i).ChildNodes.Item(j);
+						if(node.Name == "image"){
+							if(node.ChildNodes.Count == 0){
 								// An empty image element has no text child, so the text is set on
 								// the element itself instead of on FirstChild.
-								Nodes.InnerText = rBase64;
+								node.InnerText = rBase64;
 							}else{
-								Nodes.FirstChild.Value = rBase64;
+								node.FirstChild.Value = rBase64;
 							}
 							break;
 						}
@@ -313,15 +313,15 @@ namespace AffiliSearch
 				XmlDocument doc = new XmlDocument();
 				doc.Load(fPath + outXml);
 				XmlNodeList xn = doc.DocumentElement.GetElementsByTagName("items");
-				XmlNode Nodes;
+				XmlNode node;
 				// The grid can be sorted, so the row's position in the bound items table (the file's
 				// order) picks the items element; a header click gives -1 and is swallowed by the
 				// empty catch.
 				int row = dataSet1.Tables["items"].Rows.IndexOf(((DataRowView)dataGridView1.Rows[e.RowIndex].DataBoundItem).Row);
 				for(int i=0;i<xn.Item(row).ChildNodes.Count;i++){
-					Nodes = xn.Item(row).ChildNodes.Item(i);
-					if(Nodes.Name == "link"){
-						string link = Nodes.FirstChild.Value;
+					node = xn.Item(row).ChildNodes.Item(i);
+					if(node.Name == "link"){
+						string link = node.FirstChild.Value;
 						// Only http and https links are opened, since Process.Start would
 						// otherwise run whatever the stored link names.
 						if(link.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || link.StartsWith("https://", StringComparison.OrdinalIgnoreCase)){
@@ -368,7 +368,7 @@ namespace AffiliSearch
 				if(pageIndex > numOfPages)pageIndex = numOfPages;
 				// searchingFlg stops a search that updates this box from starting another search
 				// through this handler.
-				if(!searchingFlg)searchAPS(pageIndex);
+				if(!searchingFlg)searchASP(pageIndex);
 			}catch{
 				// Text that is not a number is replaced with the current page, which raises this
 				// event once more with a valid value.
@@ -397,16 +397,16 @@ namespace AffiliSearch
 						XmlDocument d = new XmlDocument();
 						d.Load(fPath + outXml);
 						XmlNodeList xn = d.DocumentElement.GetElementsByTagName("items");
-						XmlNode Nodes;
+						XmlNode node;
 
 						bool flg = false;
 						
 						for(int i=0;i<xn.Count;i++){
 							if(!flg){
 								for(int j=0;j<xn.Item(i).ChildNodes.Count;j++){
-									Nodes = xn.Item(i).ChildNodes.Item(j);
-									if(Nodes.Name == "id"){
-										if(Nodes.FirstChild.Value == dataGridView1[3,r].Value.ToString()){
+									node = xn.Item(i).ChildNodes.Item(j);
+									if(node.Name == "id"){
+										if(node.FirstChild.Value == dataGridView1[3,r].Value.ToString()){
 											// outXml読み出しと同様にlistXmlのデータセットを生成する
 											XmlDocument xl = new XmlDocument();
 											XmlElement xnew;
@@ -430,7 +430,7 @@ namespace AffiliSearch
 											// because it is used to remove that entry from the
 											// list.
 											for(k=0;k<xs.Count;k++){
-												if(xs[k].FirstChild.Value == Nodes.FirstChild.Value){
+												if(xs[k].FirstChild.Value == node.FirstChild.Value){
 													importFlg = true;
 													break;
 												}

@@ -351,7 +351,7 @@ namespace AffiliSearch
 
                     // The image element's text is replaced with the Base64 of the file bytes, so
                     // the grid gets embedded image data from the saved XML instead of a URL.
-                    string imac = Convert.ToBase64String(bin);
+                    string imageBase64 = Convert.ToBase64String(bin);
 
                     for (int j = 0, l2 = items.Item(i).ChildNodes.Count; j < l2; j++)
                     {
@@ -363,11 +363,11 @@ namespace AffiliSearch
                             // create one. A filled element has its existing text node overwritten.
                             if (it.ChildNodes.Count == 0)
                             {
-                                it.InnerText = imac;
+                                it.InnerText = imageBase64;
                             }
                             else
                             {
-                                it.FirstChild.Value = imac;
+                                it.FirstChild.Value = imageBase64;
                             }
                             break;
                         }
@@ -620,7 +620,7 @@ namespace AffiliSearch
                         fs.Read(bin, 0, (int)fs.Length);
                         fs.Close();
 
-                        string imac = Convert.ToBase64String(bin);
+                        string imageBase64 = Convert.ToBase64String(bin);
 
                         for (int j = 0, l2 = items.Item(i).ChildNodes.Count; j < l2; j++)
                         {
@@ -629,7 +629,7 @@ namespace AffiliSearch
                             if (it.Name == "image")
                             {
                                 // InnerText also fills an empty image element.
-                                it.InnerText = imac;
+                                it.InnerText = imageBase64;
                                 break;
                             }
                         }
@@ -910,7 +910,7 @@ namespace AffiliSearch
                     fs.Read(bin, 0, (int)fs.Length);
                     fs.Close();
 
-                    string imac = Convert.ToBase64String(bin);
+                    string imageBase64 = Convert.ToBase64String(bin);
 
                     for (int j = 0, l2 = items.Item(i).ChildNodes.Count; j < l2; j++)
                     {
@@ -920,11 +920,11 @@ namespace AffiliSearch
                         {
                             if (it.ChildNodes.Count == 0)
                             {
-                                it.InnerText = imac;
+                                it.InnerText = imageBase64;
                             }
                             else
                             {
-                                it.FirstChild.Value = imac;
+                                it.FirstChild.Value = imageBase64;
                             }
                             break;
                         }

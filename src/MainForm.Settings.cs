@@ -316,14 +316,14 @@ namespace AffiliSearch
                     XmlElement table = xmlDoc.CreateElement("table");
 
                     // 作成
-                    XmlAttribute colomn = xmlDoc.CreateAttribute("rows");
+                    XmlAttribute column = xmlDoc.CreateAttribute("rows");
                     XmlAttribute border = xmlDoc.CreateAttribute("border");
                     XmlAttribute style = xmlDoc.CreateAttribute("style");
                     XmlAttribute color = xmlDoc.CreateAttribute("color");
                     XmlAttribute inside = xmlDoc.CreateAttribute("inside");
                     
                     // 値設定
-                    colomn.Value = numericUpDownColums.Value.ToString();
+                    column.Value = numericUpDownColums.Value.ToString();
                     border.Value = numericUpDownBold.Value.ToString();
                     style.Value = comboBoxBorderStyle.SelectedIndex.ToString();
                     color.Value = "#" + buttonBorderColor.BackColor.R.ToString("X2") + buttonBorderColor.BackColor.G.ToString("X2") + buttonBorderColor.BackColor.B.ToString("X2");
@@ -337,7 +337,7 @@ namespace AffiliSearch
                     }
 
                     // 追加
-                    table.Attributes.Append(colomn);
+                    table.Attributes.Append(column);
                     table.Attributes.Append(border);
                     table.Attributes.Append(style);
                     table.Attributes.Append(color);
@@ -834,9 +834,9 @@ namespace AffiliSearch
                     File.Copy(fPath + listXml, saveFileDialog1.FileName, true);
                     saveDirSelectList = Path.GetDirectoryName(saveFileDialog1.FileName).ToString();
                 }
-                catch (IOException done)
+                catch (IOException ex)
                 {
-                    MessageBox.Show("選択一覧の保存に失敗しました。\n\n" + done, "ファイル保存",
+                    MessageBox.Show("選択一覧の保存に失敗しました。\n\n" + ex, "ファイル保存",
 								 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -864,7 +864,7 @@ namespace AffiliSearch
             {
                 try
                 {
-                    listCrear();
+                    listClear();
                     File.Copy(openFileDialog1.FileName, fPath + listXml, true);
 
                     // XmlDocNodeをさらに絞り込む
@@ -910,12 +910,12 @@ namespace AffiliSearch
                     }
                     loadDirSelectList = Path.GetDirectoryName(openFileDialog1.FileName).ToString();
                 }
-                catch (Exception done)
+                catch (Exception ex)
                 {
                     // 読めなかったファイルを一覧に残さない
                     File.Delete(fPath + listXml);
-                    listCrear();
-                    MessageBox.Show("選択一覧ファイルの読み込みに失敗しました。\n\n" + done, "ファイルを開く",
+                    listClear();
+                    MessageBox.Show("選択一覧ファイルの読み込みに失敗しました。\n\n" + ex, "ファイルを開く",
 								 MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -1028,7 +1028,7 @@ namespace AffiliSearch
 
         private void 一覧をクリアCToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            listCrear();
+            listClear();
         }
 
         private void 全て選択AToolStripMenuItem_Click(object sender, EventArgs e)

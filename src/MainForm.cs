@@ -532,7 +532,7 @@ namespace AffiliSearch
             }
 
             // 検索ASPの選択
-            searchAPS(1);
+            searchASP(1);
 
             // タブを商品一覧タブに切り替え
             tabControl1.SelectedIndex = 0;
@@ -541,7 +541,7 @@ namespace AffiliSearch
         /// <summary>
         /// 検索ASPの選択により検索処理
         /// </summary>
-        private void searchAPS(int pageIdx)
+        private void searchASP(int pageIdx)
         {
             // The radio buttons are tested in a fixed order and only the first checked one is
             // used. If none is checked, nothing is searched.
