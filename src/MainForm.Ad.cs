@@ -465,8 +465,7 @@ namespace AffiliSearch
             //色の選択をして、OKボタンがクリックされた時はcolorを変更
             if (colorDialog1.ShowDialog() == DialogResult.OK)
             {
-                Color color = colorDialog1.Color;
-                buttonBorderColor.BackColor = color;
+                buttonBorderColor.BackColor = colorDialog1.Color;
             }
 
             makeSource();
@@ -602,7 +601,7 @@ namespace AffiliSearch
                     writer.Close();
 
                     //ディレクトリパスを記憶
-                    saveDirHtmlSource = Path.GetDirectoryName(saveFileDialog1.FileName).ToString();
+                    saveDirHtmlSource = Path.GetDirectoryName(saveFileDialog1.FileName);
                 }
                 catch (IOException er)
                 {
@@ -632,9 +631,7 @@ namespace AffiliSearch
                 listViewSelect.Items[n].Selected = false;
                 listViewSelect.Items[n - 1].Selected = true;
 
-                String activeTabStr = tabControl1.SelectedTab.Text;
-
-                switch (activeTabStr)
+                switch (tabControl1.SelectedTab.Text)
                 {
                     case "広告作成":    //「広告作成」タブのとき
                         makeSource();
@@ -662,9 +659,7 @@ namespace AffiliSearch
                 listViewSelect.Items[n].Selected = false;
                 listViewSelect.Items[n + 1].Selected = true;
 
-                String activeTabStr = tabControl1.SelectedTab.Text;
-
-                switch (activeTabStr)
+                switch (tabControl1.SelectedTab.Text)
                 {
                     case "広告作成":    //「広告作成」タブのとき
                         makeSource();

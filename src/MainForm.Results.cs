@@ -26,8 +26,6 @@ namespace AffiliSearch
 			// エンコード判定用
 			Encoding enc = System.Text.Encoding.UTF8;
 			
-			string appId = kInfo.apiCode;
-			
 			//接続先URL
 			System.Net.WebClient wc = new WebClient();
 			wc.Headers.Add("User-Agent","Mozilla/4.0 (compatible; MSIE 6.0; Windows XP)");
@@ -59,7 +57,7 @@ namespace AffiliSearch
 					break;
 			}
 			
-			reqNameValCol.Add("ApiKey",appId);
+			reqNameValCol.Add("ApiKey",kInfo.apiCode);
 			wc.QueryString = reqNameValCol;
 			
 			// 指定した uri が返すデータをメモリにダウンロード
@@ -508,14 +506,13 @@ namespace AffiliSearch
 		// セルの選択状態が変更された際に発生するイベント
 		private void dataGridView1_CurrentCellDirtyStateChanged(object sender, EventArgs e)
 		{
-			// チェックボックスなどチェック状態の変更をただちにコット
+			// チェックボックスなどチェック状態の変更をただちにコミット
 			dataGridView1.CommitEdit(DataGridViewDataErrorContexts.Commit);
 		}
 
 		private void comboBoxBunkatsu_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			Bitmap bmpBunkatsu = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("AffiliSearch.image."+comboBoxBunkatsu.SelectedItem.ToString() + ".bmp"));
-			pictureBoxBunkatsu.Image = bmpBunkatsu;
+			pictureBoxBunkatsu.Image = new Bitmap(Assembly.GetExecutingAssembly().GetManifestResourceStream("AffiliSearch.image."+comboBoxBunkatsu.SelectedItem.ToString() + ".bmp"));
 			
 			switch(comboBoxBunkatsu.SelectedItem.ToString()){
 				case "左右":

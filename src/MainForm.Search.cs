@@ -874,7 +874,7 @@ namespace AffiliSearch
                                 // Colons are removed before building the file name because Windows
                                 // does not allow them in names. For example, "shop:123" becomes
                                 // "shop123.jpg".
-                                imgPath = fPath + Path.GetFileName(it.FirstChild.Value.ToString().Replace(":", "")) + ".jpg";
+                                imgPath = fPath + Path.GetFileName(it.FirstChild.Value.Replace(":", "")) + ".jpg";
                                 break;
 
                             case "image":

@@ -832,7 +832,7 @@ namespace AffiliSearch
                 try
                 {
                     File.Copy(fPath + listXml, saveFileDialog1.FileName, true);
-                    saveDirSelectList = Path.GetDirectoryName(saveFileDialog1.FileName).ToString();
+                    saveDirSelectList = Path.GetDirectoryName(saveFileDialog1.FileName);
                 }
                 catch (IOException ex)
                 {
@@ -908,7 +908,7 @@ namespace AffiliSearch
                             }
                         }
                     }
-                    loadDirSelectList = Path.GetDirectoryName(openFileDialog1.FileName).ToString();
+                    loadDirSelectList = Path.GetDirectoryName(openFileDialog1.FileName);
                 }
                 catch (Exception ex)
                 {

@@ -213,9 +213,8 @@ namespace AffiliSearch
             // project. If it does not match, GetManifestResourceStream returns null and the Icon
             // constructor throws, stopping the form from opening.
             Stream st = asm.GetManifestResourceStream("AffiliSearch.AffiliSearch.ico");
-            Icon ani = new Icon(st);
+            Icon = new Icon(st);
             st.Close();
-            Icon = ani;
 
             // コンボボックスの初期化
             comboBoxBunkatsu.SelectedItem = "左右";
